@@ -13,6 +13,8 @@ namespace TestQR_GUI.Tests
         // Created as Program creates it: the constructor selects mode 0 and builds every tab.
         readonly TabTest form = new TabTest();
 
+        static readonly string[] Names = Enumerable.Range(1, 26).Select(i => "QR" + i).Concat(Enumerable.Range(1, 8).Select(i => "QR_CO" + i)).ToArray();
+
         public void Dispose() => form.Dispose();
 
         T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true)[0];
@@ -50,8 +52,7 @@ namespace TestQR_GUI.Tests
         [Fact]
         public void StartShowsEveryInputAsBarcodeFontText()
         {
-            string[] names = Enumerable.Range(1, 26).Select(i => "QR" + i).Concat(Enumerable.Range(1, 8).Select(i => "QR_CO" + i)).ToArray();
-            Assert.Equal(names, Find<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(page => page.Text));
+            Assert.Equal(Names, Find<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(page => page.Text));
 
             TabPage tab = Tab("QR1");
             Assert.Equal("www.SampleCorp.example", Input(tab));
@@ -105,8 +106,7 @@ namespace TestQR_GUI.Tests
             {
                 CheckBox save = Find<CheckBox>("chkSaveEPS");
                 save.Checked = true;
-                string[] expected = Enumerable.Range(1, 26).Select(i => "QR" + i + ".EPS").Concat(Enumerable.Range(1, 8).Select(i => "QR_CO" + i + ".EPS")).OrderBy(n => n).ToArray();
-                Assert.Equal(expected, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(Names.Select(name => name + ".EPS").OrderBy(n => n), Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
                 Assert.All(Directory.GetFiles(folder), file => Assert.StartsWith("%!PS-Adobe-3.0 EPSF-3.0", File.ReadAllText(file)));
 
                 foreach (string file in Directory.GetFiles(folder))
