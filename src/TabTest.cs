@@ -1343,11 +1343,11 @@ namespace TestQR_GUI
                 // ArgumentNullException on a null array. In mode 2 every case in inputTests
                 // assigns raster from the byte[] overload just before calling this method, so this
                 // holds as long as each new case follows the same branch pattern.
-                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(raster))
-                {
-                    System.Drawing.Image im = System.Drawing.Image.FromStream(ms);
-                    result.Image = im;
-                }
+                // The stream is left open: GDI+ reads the image from it for as long as the image
+                // lives.
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(raster);
+                System.Drawing.Image im = System.Drawing.Image.FromStream(ms);
+                result.Image = im;
                 tabResults.Controls.Add(result);
 
                 
