@@ -1399,6 +1399,7 @@ namespace TestQR_GUI
         {
             // Same rebuild sequence as the other handlers: clear the tabs, then run every case
             // again.
+            foreach (TabPage page in tabControl1.TabPages.Cast<TabPage>().ToArray()) page.Dispose();
             tabControl1.TabPages.Clear();
             inputTests();
         }
@@ -1413,7 +1414,9 @@ namespace TestQR_GUI
             // Clearing first is required because renderBarcodeToTab always adds a new TabPage.
             // Without it, each change of output mode would append another full set of tabs after
             // the old ones. If EncodeQR or a file write throws partway through, the exception
-            // leaves inputTests and the tabs added so far stay.
+            // leaves inputTests and the tabs added so far stay. The old pages are disposed first:
+            // Clear only removes them, and their window handles, browsers and images stay alive.
+            foreach (TabPage page in tabControl1.TabPages.Cast<TabPage>().ToArray()) page.Dispose();
             tabControl1.TabPages.Clear();
             inputTests();
         }
@@ -1423,6 +1426,7 @@ namespace TestQR_GUI
             // Checking the box rebuilds every tab and writes one EPS file per case. Unchecking it
             // also rebuilds every tab, without writing files. Files written earlier stay on disk
             // either way.
+            foreach (TabPage page in tabControl1.TabPages.Cast<TabPage>().ToArray()) page.Dispose();
             tabControl1.TabPages.Clear();
             inputTests();
         }
