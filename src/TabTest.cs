@@ -1215,8 +1215,8 @@ namespace TestQR_GUI
             // vertSpace is used only for the top of the first label.
             int vertSpace = 10;
             // This is the gap between one control's bottom edge and the next control's top, used
-            // for every row after the first despite the name.
-            int horizSpace = 10;
+            // for every row after the first.
+            int rowSpace = 10;
 
             TabPage tabResults = new TabPage(tabName);
             // Labels below that set no Font of their own, showDTE and encDataLabel, inherit this
@@ -1240,7 +1240,7 @@ namespace TestQR_GUI
             showDTE.Name = "showDTE"; //unique name
             // Each row's Y is the previous control's Y plus its Height plus the gap, so rows added
             // or removed in the middle shift everything below them.
-            showDTE.Location = new Point(border, lblDTETitle.Location.Y + lblDTETitle.Height + horizSpace);
+            showDTE.Location = new Point(border, lblDTETitle.Location.Y + lblDTETitle.Height + rowSpace);
             showDTE.AutoSize = true;
             // Long input is wrapped by formatText, because some sample strings run to hundreds or
             // thousands of characters on a single line.
@@ -1249,7 +1249,7 @@ namespace TestQR_GUI
 
             // Create ECM label
             Label lblECM = new Label();
-            lblECM.Location = new Point(border, showDTE.Location.Y + showDTE.Height + horizSpace);
+            lblECM.Location = new Point(border, showDTE.Location.Y + showDTE.Height + rowSpace);
             lblECM.Name = "lblECM";
             lblECM.Size = new System.Drawing.Size(200, 13);
             lblECM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1261,7 +1261,7 @@ namespace TestQR_GUI
             Label lblECL = new Label();
             // The three info labels have a fixed height of 13. If lblECM sits at Y, then lblECL
             // sits at Y + 23, lblVer at Y + 46, and barcodeTitle at Y + 69.
-            lblECL.Location = new Point(border, lblECM.Location.Y + lblECM.Height + horizSpace);
+            lblECL.Location = new Point(border, lblECM.Location.Y + lblECM.Height + rowSpace);
             lblECL.Name = "lblECL";
             lblECL.Size = new System.Drawing.Size(200, 13);
             lblECL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1270,7 +1270,7 @@ namespace TestQR_GUI
 
             // Create Version label
             Label lblVer = new Label();
-            lblVer.Location = new Point(border, lblECL.Location.Y + lblECL.Height + horizSpace);
+            lblVer.Location = new Point(border, lblECL.Location.Y + lblECL.Height + rowSpace);
             lblVer.Name = "lblVer";
             lblVer.Size = new System.Drawing.Size(200, 13);
             lblVer.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1280,7 +1280,7 @@ namespace TestQR_GUI
             // Create barcode title label
             Label barcodeTitle = new Label();
             barcodeTitle.AutoSize = true;
-            barcodeTitle.Location = new System.Drawing.Point(border, lblVer.Location.Y + lblVer.Height + horizSpace);
+            barcodeTitle.Location = new System.Drawing.Point(border, lblVer.Location.Y + lblVer.Height + rowSpace);
             barcodeTitle.Name = "lblDTETitle";
             barcodeTitle.Text = "BARCODE:";
             barcodeTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1289,7 +1289,7 @@ namespace TestQR_GUI
             // Create a label to show the encoded text value
             Label barcodeBox = new Label();
             barcodeBox.AutoSize = true;
-            barcodeBox.Location = new System.Drawing.Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + horizSpace);
+            barcodeBox.Location = new System.Drawing.Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + rowSpace);
             barcodeBox.Name = "lblBarcodeBox";
             barcodeBox.Text = encodedText;
             // barcodeBox is built for every mode but added to the tab only in modes 0 and 1. In
@@ -1313,7 +1313,7 @@ namespace TestQR_GUI
                 // Create a title for the encoded result
                 Label barcodeResultTitle = new Label();
                 barcodeResultTitle.AutoSize = true;
-                barcodeResultTitle.Location = new System.Drawing.Point(border, barcodeBox.Location.Y + barcodeBox.Height + horizSpace);
+                barcodeResultTitle.Location = new System.Drawing.Point(border, barcodeBox.Location.Y + barcodeBox.Height + rowSpace);
                 barcodeResultTitle.Name = "lblDTETitle";
                 barcodeResultTitle.Text = "ENCODED RESULT:";
                 barcodeResultTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1323,7 +1323,7 @@ namespace TestQR_GUI
                 Label encDataLabel = new Label();
                 // The same encodedText is shown again in the inherited tab font, so the raw
                 // characters can be read next to the rendered symbol.
-                encDataLabel.Location = new System.Drawing.Point(border, barcodeResultTitle.Location.Y + barcodeResultTitle.Height + horizSpace);
+                encDataLabel.Location = new System.Drawing.Point(border, barcodeResultTitle.Location.Y + barcodeResultTitle.Height + rowSpace);
                 encDataLabel.Name = "lblEncData";
                 encDataLabel.AutoSize = true;
                 encDataLabel.Text = encodedText;
@@ -1337,7 +1337,7 @@ namespace TestQR_GUI
                 result.AutoSize = true;
                 // The PictureBox goes where barcodeBox would have been, directly under the BARCODE
                 // title.
-                result.Location = new Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + horizSpace);
+                result.Location = new Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + rowSpace);
                 result.Name = "picQRCode";
                 // raster must be non-null here, because the MemoryStream constructor throws
                 // ArgumentNullException on a null array. In mode 2 every case in inputTests
@@ -1356,7 +1356,7 @@ namespace TestQR_GUI
             {
                 // Show as scalable vector image in a WebBrowser
                 WebBrowser result = new WebBrowser();
-                result.Location = new Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + horizSpace);
+                result.Location = new Point(border, barcodeTitle.Location.Y + barcodeTitle.Height + rowSpace);
                 // Width and height fill the space from the browser's own position to the tab's
                 // edges. For example, a page 600 wide gives a browser 580 wide at the 20-pixel
                 // border.
