@@ -1221,7 +1221,7 @@ namespace TestQR_GUI
             TabPage tabResults = new TabPage(tabName);
             // Labels below that set no Font of their own, showDTE and encDataLabel, inherit this
             // tab font from the page.
-            tabResults.Font = new System.Drawing.Font("Consolas", 10, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            tabResults.Font = new System.Drawing.Font("Consolas", 10, FontStyle.Regular, GraphicsUnit.Point, 0);
             tabResults.BackColor = Color.White;
             tabResults.AutoScroll = true;
             tabControl1.TabPages.Add(tabResults);
@@ -1232,7 +1232,7 @@ namespace TestQR_GUI
             lblDTETitle.Location = new Point(border, vertSpace);
             lblDTETitle.AutoSize = true;
             lblDTETitle.Text = "DATA ENCODED: ";
-            lblDTETitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 10, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblDTETitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 10, FontStyle.Bold, GraphicsUnit.Point, 0);
             tabResults.Controls.Add(lblDTETitle);
 
             // Create DTE label
@@ -1252,7 +1252,7 @@ namespace TestQR_GUI
             lblECM.Location = new Point(border, showDTE.Location.Y + showDTE.Height + rowSpace);
             lblECM.Name = "lblECM";
             lblECM.Size = new System.Drawing.Size(200, 13);
-            lblECM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblECM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             // ToUpper on the enum name gives, for example, "ENC MODE: ALPHANUMERIC".
             lblECM.Text = "ENC MODE: " + encodingMode.ToUpper();
             tabResults.Controls.Add(lblECM);
@@ -1264,7 +1264,7 @@ namespace TestQR_GUI
             lblECL.Location = new Point(border, lblECM.Location.Y + lblECM.Height + rowSpace);
             lblECL.Name = "lblECL";
             lblECL.Size = new System.Drawing.Size(200, 13);
-            lblECL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblECL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblECL.Text = "ECL: " + errorCorrectionLevel.ToUpper();
             tabResults.Controls.Add(lblECL);
 
@@ -1273,7 +1273,7 @@ namespace TestQR_GUI
             lblVer.Location = new Point(border, lblECL.Location.Y + lblECL.Height + rowSpace);
             lblVer.Name = "lblVer";
             lblVer.Size = new System.Drawing.Size(200, 13);
-            lblVer.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblVer.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             lblVer.Text = "VER: " + version.ToUpper();
             tabResults.Controls.Add(lblVer);
 
@@ -1283,7 +1283,7 @@ namespace TestQR_GUI
             barcodeTitle.Location = new System.Drawing.Point(border, lblVer.Location.Y + lblVer.Height + rowSpace);
             barcodeTitle.Name = "lblDTETitle";
             barcodeTitle.Text = "BARCODE:";
-            barcodeTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            barcodeTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             tabResults.Controls.Add(barcodeTitle);
 
             // Create a label to show the encoded text value
@@ -1300,14 +1300,14 @@ namespace TestQR_GUI
                 // In mode 1 the monospace output needs a fixed-pitch font so that its rows of
                 // characters line up as modules. The small size keeps larger symbols within the
                 // tab.
-                barcodeBox.Font = new System.Drawing.Font("Courier New", 6, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                barcodeBox.Font = new System.Drawing.Font("Courier New", 6, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 tabResults.Controls.Add(barcodeBox);
             }
             else if (cmbMode.SelectedIndex == 0)
             {
                 // In mode 0 the encoded text is meant to be drawn in the barcode font, so this
                 // label shows a symbol only where that font is installed.
-                barcodeBox.Font = new System.Drawing.Font("IDAutomation2D", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                barcodeBox.Font = new System.Drawing.Font("IDAutomation2D", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 tabResults.Controls.Add(barcodeBox);
 
                 // Create a title for the encoded result
@@ -1316,7 +1316,7 @@ namespace TestQR_GUI
                 barcodeResultTitle.Location = new System.Drawing.Point(border, barcodeBox.Location.Y + barcodeBox.Height + rowSpace);
                 barcodeResultTitle.Name = "lblDTETitle";
                 barcodeResultTitle.Text = "ENCODED RESULT:";
-                barcodeResultTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                barcodeResultTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 tabResults.Controls.Add(barcodeResultTitle);
 
                 // Create a label to show the encoded result text
