@@ -1346,8 +1346,7 @@ namespace TestQR_GUI
                 // The stream is left open: GDI+ reads the image from it for as long as the image
                 // lives.
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(raster);
-                System.Drawing.Image im = System.Drawing.Image.FromStream(ms);
-                result.Image = im;
+                result.Image = System.Drawing.Image.FromStream(ms);
                 tabResults.Controls.Add(result);
 
                 
