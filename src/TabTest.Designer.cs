@@ -98,7 +98,7 @@ namespace TestQR_GUI
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "TabTest";
             this.Text = "QR Code TabTest";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TabTest_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

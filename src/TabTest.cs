@@ -1403,7 +1403,7 @@ namespace TestQR_GUI
             inputTests();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TabTest_Load(object sender, EventArgs e)
         {
 
         }
