@@ -1281,7 +1281,7 @@ namespace TestQR_GUI
             Label barcodeTitle = new Label();
             barcodeTitle.AutoSize = true;
             barcodeTitle.Location = new System.Drawing.Point(border, lblVer.Location.Y + lblVer.Height + rowSpace);
-            barcodeTitle.Name = "lblDTETitle";
+            barcodeTitle.Name = "lblBarcodeTitle";
             barcodeTitle.Text = "BARCODE:";
             barcodeTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             tabResults.Controls.Add(barcodeTitle);
@@ -1314,7 +1314,7 @@ namespace TestQR_GUI
                 Label barcodeResultTitle = new Label();
                 barcodeResultTitle.AutoSize = true;
                 barcodeResultTitle.Location = new System.Drawing.Point(border, barcodeBox.Location.Y + barcodeBox.Height + rowSpace);
-                barcodeResultTitle.Name = "lblDTETitle";
+                barcodeResultTitle.Name = "lblBarcodeResultTitle";
                 barcodeResultTitle.Text = "ENCODED RESULT:";
                 barcodeResultTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
                 tabResults.Controls.Add(barcodeResultTitle);
