@@ -1189,7 +1189,7 @@ namespace TestQR_GUI
             else
             {
                 encodedText = qr.EncodeQR(dataToEncode, ASCIIModeOnly, encodingMode, version, errorCorrectionLevel, outputType, forceSquare, null, false);
-}
+            }
             
             renderBarcodeToTab("QR_CO" + i.ToString(), dataToEncode, encodingMode.ToString(), errorCorrectionLevel.ToString(), version.ToString(), encodedText, raster, vector);
             if (chkSaveEPS.Checked)
