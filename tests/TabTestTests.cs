@@ -126,7 +126,7 @@ namespace TestQR_GUI.Tests
         {
             Mode(2);
             Mode(0);
-            Assert.Equal(34, Find<TabControl>("tabControl1").TabPages.Count);
+            Assert.Equal(Names.Length, Find<TabControl>("tabControl1").TabPages.Count);
         }
 
         [Fact]
